@@ -10,7 +10,7 @@ namespace Plugin.Extension.Tests
     public class IikoSinkTests : ILog
     {
         private readonly List<string> _lines = new List<string>();
-        private Exception _exception;
+        private readonly List<Exception> _exceptions = new List<Exception>();
 
         public IikoSinkTests()
         {
@@ -24,7 +24,7 @@ namespace Plugin.Extension.Tests
         void ILog.Error(string message, Exception exception)
         {
             _lines.Add("Error " + message);
-            _exception = exception;
+            _exceptions.Add(exception);
         }
 
         [Fact]
@@ -40,9 +40,10 @@ namespace Plugin.Extension.Tests
             logger.Debug("debug");
             logger.Verbose("verbose");
             logger.Fatal("fatal");
+            logger.Fatal(exception, "crashed");
 
-            Assert.Equal(new[] { "Error failed", "Error error", "Info info", "Warn warning", "Warn debug", "Warn verbose", "Warn fatal" }, _lines);
-            Assert.Same(exception, _exception);
+            Assert.Equal(new[] { "Error failed", "Error error", "Info info", "Warn warning", "Warn debug", "Warn verbose", "Error fatal", "Error crashed" }, _lines);
+            Assert.Equal(new[] { exception, exception }, _exceptions);
         }
 
         [Fact]

@@ -27,15 +27,17 @@ namespace Plugin.Extension.LogEventSinks
                 // Must stay before the plain Error case, otherwise the exception would never reach
                 // the log.
                 case LogEventLevel.Error when logEvent.Exception != null:
+                case LogEventLevel.Fatal when logEvent.Exception != null:
                     PluginContext.Log.Error(message, logEvent.Exception);
                     return;
                 case LogEventLevel.Error:
+                case LogEventLevel.Fatal:
                     PluginContext.Log.Error(message);
                     return;
                 case LogEventLevel.Information:
                     PluginContext.Log.Info(message);
                     return;
-                // Every other level, including Fatal, Debug and Verbose, is written as a warning.
+                // Every other level, including Debug and Verbose, is written as a warning.
                 default:
                     PluginContext.Log.Warn(message);
                     return;
